@@ -192,7 +192,7 @@ public class Arcade : MonoBehaviour {
 							playerScript.setLastColour(nucleusScript.getColour());
 							killMe ();
 							playerScript.gameOver();
-						} else if (currentAtom.getNumber() == 118 && playerScript.getGameType() == Main.GameType.Arcade) {
+						} else if (currentAtom.getNumber() == 118 && playerScript.getGameType() == Main.GameType.Periodic) {
 							killMe ();
 							playerScript.youWin();
 						} else {
