@@ -592,9 +592,9 @@ public class Main : MonoBehaviour
 		levelStartNumbers[2] =  10;
 		levelStartNumbers[3] =  18;
 		levelStartNumbers[4] =  36;
-		levelStartNumbers[5] =  55;
+		levelStartNumbers[5] =  54;
 		levelStartNumbers[6] =  86;
-		levelStartNumbers[7] =  117;
+		levelStartNumbers[7] =  118;
 		
 		//apply these numbers to two I started off with.
 		currentAtom = 0;
@@ -2101,9 +2101,9 @@ public class Main : MonoBehaviour
 		}
 		else if(currentType == GameType.Endless)
 		{
-			// Random.Range with int arguments excludes its upper bound, so level 1 draws index 0
-			// or 1 (Hydrogen or Helium) and level 7 draws 86 to 116. Index 117, the last atom, is
-			// never drawn. Mathf.Round only converts the int through float and back, so it changes
+			// Random.Range with int arguments excludes its upper bound, so level N draws an atom of
+			// period N: level 1 draws index 0 or 1 (Hydrogen or Helium) and level 7 draws 86 to 117,
+			// the last atom. Mathf.Round only converts the int through float and back, so it changes
 			// nothing. chosenLevel must be 1 to 7, because chosenLevel-1 and chosenLevel both
 			// index the eight-entry boundary table.
 			currentAtom =  (int)(Mathf.Round(Random.Range(levelStartNumbers[chosenLevel-1],levelStartNumbers[chosenLevel])));

@@ -96,10 +96,13 @@ namespace UnityEngine {
 				foreach(Transform child in gone.transform.children.ToArray()){
 					finish(child.gameObject);
 				}
-				foreach(Component component in gone.components){
-					finish(component);
-				}
 				gone.transform.SetParent(null, false);
+				foreach(Component component in gone.components){
+					component.destroyed = true;
+					if(component is MonoBehaviour){
+						behaviours.Remove((MonoBehaviour)component);
+					}
+				}
 				objects.Remove(gone);
 			}
 			else {
