@@ -2176,15 +2176,15 @@ public class Main : MonoBehaviour
 	public void nextLevel()
 	{
 		// currentAtom is the zero-based index of the atom just finished, so each index here is the
-		// atomic number minus one. For example, 0 is Hydrogen, 8 is Flourine, 28 is Copper, 78 is
-		// Gold and 92 is Neptunium. These run in both game types, since endless mode can land on
+		// atomic number minus one. For example, 0 is Hydrogen, 7 is Oxygen, 28 is Copper, 78 is
+		// Gold and 91 is Uranium. These run in both game types, since endless mode can land on
 		// the same indexes.
 		if(currentAtom == 0 && connected)																						//there are a bunch of achievement conditions
 		{																														//met here.
 			// The success callbacks are empty, so a failed report is not retried.
 			PlayGamesPlatform.Instance.IncrementAchievement(cheevoSplash, 1, (bool success) => { });
 		}
-		else if(currentAtom == 8 && connected)
+		else if(currentAtom == 7 && connected)
 		{
 			PlayGamesPlatform.Instance.IncrementAchievement(cheevoSplash, 1, (bool success) => { });
 		}
@@ -2221,7 +2221,7 @@ public class Main : MonoBehaviour
 		{
 			Social.ReportProgress(cheevoHammer, 100.0f, (bool success) => { });
 		}
-		else if(currentAtom == 92 && connected)
+		else if(currentAtom == 91 && connected)
 		{
 			Social.ReportProgress(cheevoBomb, 100.0f, (bool success) => { });
 		}

@@ -13,6 +13,7 @@ public static class Games {
 		play.wait(1);
 		play.tap(540, 400);
 		until(play, () => play.find<Arcade>() != null);
+		play.frame();
 		return play;
 	}
 
@@ -27,6 +28,7 @@ public static class Games {
 		play.wait(1);
 		play.tap(x, y);
 		until(play, () => play.find<Arcade>() != null);
+		play.frame();
 		return play;
 	}
 

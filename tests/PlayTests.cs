@@ -144,10 +144,14 @@ public class PlayTests {
 	[Fact]
 	public void finishingElement118InPeriodicWins(){
 		Play play = Games.periodic(3);
+		string said = "";
 		while(play.find<Arcade>() != null){
 			Games.capture(play, 1);
+			said += play.said();
 		}
 		Assert.Equal("Sprites/banner_118", play.sprite("banner").sprite.name);
+		Assert.Contains("achievement ACHIEVEMENT_GOD_ID at 100%", said);
+		Assert.Contains("Play Games: score " + play.text("FirstScore").text + " sent to PERIODIC_LEADERBOARD_ID", said);
 		Assert.True(play.text("You_Win").enabled);
 		Assert.Equal(play.pref("High Score").ToString(), play.text("FirstScore").text);
 		Assert.True(play.shows("refresh"));
