@@ -22,10 +22,7 @@ public static class Games {
 	/// </summary>
 	public static Play endless(float x, float y, int seed = 1){
 		Play play = tutorialOff(seed);
-		play.tap(540, 960);
-		play.wait(1);
-		play.tap(540, 1500);
-		play.wait(1);
+		play.through((540, 960), (540, 1500));
 		play.tap(x, y);
 		until(play, () => play.find<Arcade>() != null);
 		play.frame();

@@ -81,10 +81,7 @@ public class MenuTests {
 	public void creditsOpenFromOptionsAndGoBackToOptions(){
 		Play play = new Play();
 		play.toMenu();
-		play.tap(540, 576);
-		play.wait(1);
-		play.tap(540, 384);
-		play.wait(1);
+		play.through((540, 576), (540, 384));
 		Assert.True(play.shows("credits"));
 		Assert.False(play.text("Options").enabled);
 		play.tap(100, 100);
@@ -115,10 +112,7 @@ public class MenuTests {
 	public void theTutorialShowsOnceItsPlayButtonStartsTheGame(){
 		Play play = new Play();
 		play.toMenu();
-		play.tap(540, 960);
-		play.wait(1);
-		play.tap(540, 400);
-		play.wait(1);
+		play.through((540, 960), (540, 400));
 		Assert.True(play.shows("tutorialSprite"));
 		Assert.Equal("Sprites/play_sprite", play.sprite("pause").sprite.name);
 		Assert.Null(play.find<Arcade>());
@@ -130,10 +124,7 @@ public class MenuTests {
 
 		play.again();
 		play.toMenu();
-		play.tap(540, 960);
-		play.wait(1);
-		play.tap(540, 400);
-		play.wait(1);
+		play.through((540, 960), (540, 400));
 		Assert.False(play.shows("tutorialSprite"));
 		Assert.NotNull(play.find<Arcade>());
 	}

@@ -28,6 +28,16 @@ public class Play {
 		Example.tap(x, y);
 	}
 
+	/// <summary>
+	/// Taps each point in turn, a second apart, as a player goes through the menus.
+	/// </summary>
+	public void through(params (float x, float y)[] points){
+		foreach((float x, float y) point in points){
+			tap(point.x, point.y);
+			wait(1);
+		}
+	}
+
 	public void wait(float seconds){
 		Example.wait(seconds);
 	}

@@ -130,12 +130,7 @@ public class PlayTests {
 		play.frame();
 		Assert.Equal("" + score, play.text("Hiscore").text);
 		play.wait(4);
-		play.tap(540, 800);
-		play.wait(1);
-		play.tap(540, 960);
-		play.wait(1);
-		play.tap(540, 400);
-		play.wait(1);
+		play.through((540, 800), (540, 960), (540, 400));
 		play.wait(5);
 		Assert.Equal("" + score, play.text("FirstScore").text);
 		Assert.Equal("0", play.text("SecondScore").text);

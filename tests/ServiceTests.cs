@@ -31,20 +31,10 @@ public class ServiceTests {
 		play.tap(950, 100);
 		Assert.Contains("Play Games: showing leaderboard ENDLESS_LEADERBOARD_ID", play.said());
 
-		play.tap(100, 100);
-		play.wait(1);
-		play.tap(540, 800);
-		play.wait(1);
-		play.tap(540, 576);
-		play.wait(1);
+		play.through((100, 100), (540, 800), (540, 576));
 		play.tap(756, 960);
 		Assert.Contains("Play Games: signed out", play.said());
-		play.tap(100, 100);
-		play.wait(1);
-		play.tap(540, 960);
-		play.wait(1);
-		play.tap(540, 400);
-		play.wait(1);
+		play.through((100, 100), (540, 960), (540, 400));
 		Assert.True(Games.capture(play));
 		play.wait(10);
 		Assert.True(play.text("FirstScore").enabled);
