@@ -69,10 +69,9 @@ public static class Example {
 			if(text != null && text.enabled && text.material.color.a > 0){
 				shown += "text " + thing.tag + ": " + text.text + "\n";
 			}
-			SpriteRenderer sprite = thing.GetComponent<SpriteRenderer>();
-			if(sprite != null && sprite.enabled && sprite.material.color.a > 0){
+			if(visible(thing)){
 				Vector2 at = thing.transform.position;
-				shown += "sprite " + thing.name + " [" + sprite.sprite.name + "] at " + at + "\n";
+				shown += "sprite " + thing.name + " [" + thing.GetComponent<SpriteRenderer>().sprite.name + "] at " + at + "\n";
 			}
 		}
 		foreach(string said in UnityEngine.Debug.printed){
@@ -81,6 +80,14 @@ public static class Example {
 		UnityEngine.Debug.printed.Clear();
 		return shown;
 	}//screen
+
+	/// <summary>
+	/// An enabled sprite that is not see-through.
+	/// </summary>
+	public static bool visible(GameObject thing){
+		SpriteRenderer sprite = thing.GetComponent<SpriteRenderer>();
+		return sprite != null && sprite.enabled && sprite.material.color.a > 0;
+	}//visible
 
 	static float number(string word){
 		return float.Parse(word, CultureInfo.InvariantCulture);

@@ -56,7 +56,7 @@ public class Play {
 	}
 
 	public bool shows(string name){
-		return Engine.scene.Any(o => o.name == name && o.GetComponent<SpriteRenderer>() != null && o.GetComponent<SpriteRenderer>().enabled && o.GetComponent<SpriteRenderer>().material.color.a > 0);
+		return Engine.scene.Any(o => o.name == name && Example.visible(o));
 	}
 
 	public SpriteRenderer sprite(string name){
