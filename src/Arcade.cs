@@ -394,7 +394,7 @@ public class Arcade : MonoBehaviour {
 				}
 				
 				// Like the rings before it, this redraws until it finds a free slot among 32.
-				double tempAngle = temp * (360 / 32) * (Math.PI / 180);
+				double tempAngle = temp * (360.00 / 32) * (Math.PI / 180);
 				float tempXpos = (float)(5.55 * Math.Cos(tempAngle));
 				float tempYpos = (float)(5.55 * Math.Sin(tempAngle));
 				
@@ -428,7 +428,7 @@ public class Arcade : MonoBehaviour {
 					}
 				}
 				
-				double tempAngle = temp * (360 / 50) * (Math.PI / 180);
+				double tempAngle = temp * (360.00 / 50) * (Math.PI / 180);
 				float tempXpos = (float)(6.7 * Math.Cos(tempAngle));
 				float tempYpos = (float)(6.7 * Math.Sin(tempAngle));
 				
@@ -532,11 +532,10 @@ public class Arcade : MonoBehaviour {
 		for(int i = 0; i < currentAtom.getTotalElectrons(); i++) {
 			if(electrons[i]!=null) {
 				if(!electronScripts[i].getAntimatter()) {
-					bool pass = true;
+					// Dying electrons have colour Other, so they are kept out of the list.
+					bool pass = electronScripts[i].getColour() != Main.Colour.Other;
 					for(int j = 0; j < activeColours.Count; j++) {
-						// Dying electrons have colour Other, so they are kept out of the list once
-						// at least one colour is present.
-						if(electronScripts[i].getColour() == activeColours[j] || electronScripts[i].getColour() == Main.Colour.Other) {
+						if(electronScripts[i].getColour() == activeColours[j]) {
 							pass = false;
 						}
 					}

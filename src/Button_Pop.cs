@@ -46,10 +46,14 @@ public class Button_Pop : MonoBehaviour {
 	/// Pops the button up
 	/// </summary>
 	public void popButton() {
+		// The resting size is taken only when no pop is under way, so a repeat tap carries on from
+		// the size reached and the button still returns to the same resting size.
+		if(!popping && !unpopping) {
+			originalSize = myTransform.localScale;
+			currentSize = originalSize;
+		}
 		popping = true;
-		// The size at the moment of the call is taken as the resting size to return to.
-		originalSize = myTransform.localScale;
-		currentSize = originalSize;
+		unpopping = false;
 		maxSize = new Vector3(originalSize.x * 1.2f, originalSize.y * 1.2f, 1);
 	}
 

@@ -38,9 +38,10 @@ public class Electron : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(!player.getPaused()) {
-			if(antimatter) {
+			if(antimatter && !dying) {
 				// Antimatter lasts 5 seconds of unpaused time. After that it is set dying with
-				// lifeLived back at 0, so the shrink animation starts its timing fresh.
+				// lifeLived back at 0, so the shrink animation starts its timing fresh and only
+				// the fade below counts it.
 				lifeLived += Time.deltaTime;
 			}
 			

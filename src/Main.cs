@@ -731,7 +731,7 @@ public class Main : MonoBehaviour
 		
 		if(!PlayerPrefs.HasKey("Logged In"))
 		{
-			PlayerPrefs.SetInt("Logged In", 0);
+			PlayerPrefs.SetInt("Logged In", 1);
 			loginOn = true;
 		}
 	
@@ -1073,10 +1073,14 @@ public class Main : MonoBehaviour
 													else
 													{
 														// The leaderboard opens from the callback, after the
-														// authentication attempt finishes. connected is set
-														// to true whether or not success is true.
+														// authentication attempt finishes, and only if it
+														// succeeded.
 														Social.localUser.Authenticate((bool success) => {
-															connected = true;
+															connected = success;
+															if(!success)
+															{
+																return;
+															}
 															PlayerPrefs.SetInt("Logged In", 1);
 															loginOn = true;
 															PlayGamesPlatform.Instance.ShowLeaderboardUI();
@@ -1112,7 +1116,11 @@ public class Main : MonoBehaviour
 													else
 													{
 														Social.localUser.Authenticate((bool success) => {
-															connected = true;
+															connected = success;
+															if(!success)
+															{
+																return;
+															}
 															PlayerPrefs.SetInt("Logged In", 1);
 															loginOn = true;
 															PlayGamesPlatform.Instance.ShowAchievementsUI();	
@@ -1285,10 +1293,9 @@ public class Main : MonoBehaviour
 												{
 													// The toggle and the stored preference flip to on
 													// right away. connected is set only when the
-													// authentication callback runs, and it becomes true
-													// whatever the success value is.
+													// authentication callback runs, to its success value.
 													Social.localUser.Authenticate((bool success) => {
-														connected = true;
+														connected = success;
 														});
 													loginOn = true;
 													optionsToggleOn(options_LoginToggle);
@@ -1729,7 +1736,11 @@ public class Main : MonoBehaviour
 								else
 								{
 									Social.localUser.Authenticate((bool success) => {
-										connected = true;
+										connected = success;
+										if(!success)
+										{
+											return;
+										}
 										PlayerPrefs.SetInt("Logged In", 1);
 										loginOn = true;
 										if(currentType == GameType.Periodic)
@@ -1804,9 +1815,12 @@ public class Main : MonoBehaviour
 	//a tiny method that serves the text off screen
 	void tapSplashInitiate()
 	{
-		// Needs at least one active touch, because GetTouch(0) is read for the splash position.
-		tapSplash.setAlpha();																									//initial opacity of object set back to 1
-		tapSplash.setPosition(Input.GetTouch(0).position);																	//set the position to the same as the users touch
+		// Shows only for a touch, because GetTouch(0) is read for the splash position.
+		if(Input.touchCount > 0)
+		{
+			tapSplash.setAlpha();																									//initial opacity of object set back to 1
+			tapSplash.setPosition(Input.GetTouch(0).position);																	//set the position to the same as the users touch
+		}
 	}
 	
 	//animating the intro takes place here
@@ -1843,9 +1857,9 @@ public class Main : MonoBehaviour
 				{
 	    			// A login remembered from the last session is resumed here, so leaderboards
 	    			// and achievements work straight from the start screen. connected is set in
-	    			// the callback whatever the result.
+	    			// the callback to its result.
 	    			Social.localUser.Authenticate((bool success) => {
-						connected = true;
+						connected = success;
 	        		});
 				}
 			}

@@ -1,7 +1,7 @@
 // Stand-in for Google Play Games (GooglePlayGames and GooglePlayGames.BasicApi): the sign-in, the
-// leaderboards and the achievements that the game calls. It signs in at once, keeps the signed-in
-// state, prints a line for each screen shown and each score or achievement sent, refuses them while
-// signed out, and sends nothing anywhere.
+// leaderboards and the achievements that the game calls. It signs in at once (or, when a test asks,
+// the player cancels), keeps the signed-in state, prints a line for each screen shown and each score
+// or achievement sent, refuses them while signed out, and sends nothing anywhere.
 using System;
 using GooglePlayGames.BasicApi;
 using UnityEngine;
@@ -11,6 +11,11 @@ namespace GooglePlayGames {
 
 	public class PlayGamesPlatform : ISocialPlatform {
 		internal bool signedIn;
+
+		/// <summary>
+		/// Set by a test: the player cancels every sign-in.
+		/// </summary>
+		public bool cancelsSignIn;
 		private readonly PlayGamesLocalUser user;
 
 		public static PlayGamesPlatform Instance { get; private set; }
@@ -88,6 +93,11 @@ namespace GooglePlayGames.BasicApi {
 		}
 
 		public void Authenticate(Action<bool> callback){
+			if(platform.cancelsSignIn){
+				UnityEngine.Debug.Log("Play Games: sign-in cancelled");
+				callback(false);
+				return;
+			}
 			if(!platform.signedIn){
 				platform.signedIn = true;
 				UnityEngine.Debug.Log("Play Games: signed in");

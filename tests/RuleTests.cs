@@ -72,6 +72,11 @@ public class RuleTests {
 		Assert.DoesNotContain(Main.Colour.Other, arcade.activeColours);
 		Assert.DoesNotContain(gone, arcade.activeColours);
 		Assert.Contains(play.find<Nucleus>().getColour(), arcade.activeColours);
+
+		play.all<Electron>().First(e => !e.getAntimatter()).setDying();
+		typeof(Arcade).GetField("fixTheColours", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(arcade, true);
+		play.frame();
+		Assert.DoesNotContain(Main.Colour.Other, arcade.activeColours);
 	}
 
 	[Fact]
@@ -100,6 +105,8 @@ public class RuleTests {
 		play.wait(0.1f);
 		Assert.True(antimatter.transform.localScale.x < size);
 		play.wait(0.3f);
+		Assert.True(antimatter != null);
+		play.wait(0.2f);
 		Assert.True(antimatter == null);
 	}
 
@@ -153,7 +160,7 @@ public class RuleTests {
 	}
 
 	[Fact]
-	public void aButtonPopsToATimesTwelveTenthsAndBackAndASlideEndsWhereItWasSent(){
+	public void aButtonPopsToATimesTwelveTenthsAndBackEvenWhenTappedAgainAndASlideEndsWhereItWasSent(){
 		Engine.reset();
 		GameObject button = new GameObject("button");
 		button.transform.localScale = new Vector3(2, 2, 1);
@@ -165,6 +172,9 @@ public class RuleTests {
 		slide.startSlide(new Vector3(0, 500, 1), new Vector3(0, -100, 1), 1, 2);
 		float largest = 0;
 		for(int i = 0; i < 30; i++){
+			if(i == 3 || i == 9){
+				pop.popButton();
+			}
 			Engine.frame();
 			largest = Math.Max(largest, button.transform.localScale.x);
 		}

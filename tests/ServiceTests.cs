@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using GooglePlayGames;
+using UnityEngine;
 using Xunit;
 
 public class ServiceTests {
@@ -7,11 +9,17 @@ public class ServiceTests {
 	public void leaderboardsAndAchievementsSignInFirstAndTheLoginIsKeptForTheNextStart(){
 		Play play = new Play();
 		play.toMenu();
+		PlayerPrefs.SetInt("Logged In", 0);
 		play.again();
 		play.toMenu();
 		Assert.DoesNotContain("signed in", play.said());
-		Assert.Equal(0, play.pref("Logged In"));
 
+		PlayGamesPlatform.Instance.cancelsSignIn = true;
+		play.tap(216, 576);
+		play.tap(864, 576);
+		Assert.DoesNotContain("showing", play.said());
+		Assert.Equal(0, play.pref("Logged In"));
+		PlayGamesPlatform.Instance.cancelsSignIn = false;
 		play.tap(216, 576);
 		Assert.Contains("Play Games: signed in\nPlay Games: showing the leaderboards", play.said());
 		Assert.Equal(1, play.pref("Logged In"));
