@@ -9,8 +9,7 @@ public static class Games {
 
 	public static Play periodic(int seed = 1){
 		Play play = tutorialOff(seed);
-		play.tap(540, 960);
-		play.wait(1);
+		play.through((540, 960));
 		play.tap(540, 400);
 		until(play, () => play.find<Arcade>() != null);
 		play.frame();

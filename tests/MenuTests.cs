@@ -35,8 +35,7 @@ public class MenuTests {
 	public void optionsToggleSaveAndAreReadBackAtTheNextStart(){
 		Play play = new Play();
 		play.toMenu();
-		play.tap(540, 576);
-		play.wait(1);
+		play.through((540, 576));
 		Assert.True(play.text("Options_Sound").enabled);
 		Assert.Equal("Sprites/electron_gre", play.sprite("options_SoundToggle").sprite.name);
 		play.said();
@@ -61,8 +60,7 @@ public class MenuTests {
 		Assert.Equal(1, play.pref("Logged In"));
 		play.tap(756, 1344);
 
-		play.tap(100, 100);
-		play.wait(1);
+		play.through((100, 100));
 		Assert.True(play.shows("menu_Options"));
 		Assert.False(play.text("Options_Sound").enabled);
 
@@ -70,8 +68,7 @@ public class MenuTests {
 		play.frame();
 		Assert.Equal(0, AudioListener.volume);
 		play.toMenu();
-		play.tap(540, 576);
-		play.wait(1);
+		play.through((540, 576));
 		Assert.Equal("Sprites/electron_red", play.sprite("options_SoundToggle").sprite.name);
 		Assert.Equal("Sprites/electron_red", play.sprite("options_TutorialToggle").sprite.name);
 		Assert.Equal("Sprites/electron_gre", play.sprite("options_LoginToggle").sprite.name);
@@ -84,8 +81,7 @@ public class MenuTests {
 		play.through((540, 576), (540, 384));
 		Assert.True(play.shows("credits"));
 		Assert.False(play.text("Options").enabled);
-		play.tap(100, 100);
-		play.wait(1);
+		play.through((100, 100));
 		Assert.False(play.shows("credits"));
 		Assert.True(play.text("Options").enabled);
 		Assert.True(play.shows("options_Credits"));
@@ -102,8 +98,7 @@ public class MenuTests {
 		Assert.Equal(new Vector2(0, 480), (Vector2)play.sprite("endlessType").transform.position);
 		Assert.Equal(new Vector2(0, -480), (Vector2)play.sprite("periodicType").transform.position);
 		Assert.False(play.shows("menu_Arcade"));
-		play.tap(100, 100);
-		play.wait(1);
+		play.through((100, 100));
 		Assert.False(play.shows("endlessType"));
 		Assert.True(play.shows("menu_Arcade"));
 	}
@@ -116,8 +111,7 @@ public class MenuTests {
 		Assert.True(play.shows("tutorialSprite"));
 		Assert.Equal("Sprites/play_sprite", play.sprite("pause").sprite.name);
 		Assert.Null(play.find<Arcade>());
-		play.tap(950, 100);
-		play.wait(1);
+		play.through((950, 100));
 		Assert.False(play.shows("tutorialSprite"));
 		Assert.NotNull(play.find<Arcade>());
 		Assert.Equal(0, play.pref("Tutorial"));

@@ -51,8 +51,7 @@ public class Play {
 	/// </summary>
 	public void toMenu(){
 		wait(4);
-		tap(540, 800);
-		wait(1);
+		through((540, 800));
 	}
 
 	public bool shows(string name){

@@ -121,8 +121,7 @@ public class PlayTests {
 		int score = int.Parse(play.text("FirstScore").text);
 		Assert.True(score > 2);
 		Assert.Equal(score, play.pref("High Score"));
-		play.tap(100, 100);
-		play.wait(1);
+		play.through((100, 100));
 		Assert.True(play.text("TapToPlay").enabled);
 		Assert.False(play.text("FirstScore").enabled);
 
