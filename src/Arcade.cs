@@ -286,7 +286,7 @@ public class Arcade : MonoBehaviour {
 			if( i < currentAtom.getStructure()[0] ) {
 				// The ring 1 electrons sit on opposite sides at x = +2.1 and x = -2.1, taken from
 				// the parity of i.
-				electronTransforms[i].position = new Vector2((int)(Mathf.Pow (-1, i)) * 2.1f, 0);
+				electronTransforms[i].position = new Vector2(Mathf.Pow (-1, i) * 2.1f, 0);
 				electronScripts[i].setRing (1);
 				numOfRings = 1;
 			}
@@ -298,7 +298,7 @@ public class Arcade : MonoBehaviour {
 				if(i == currentAtom.getStructure()[0]) {
 					// Random.Range with ints excludes the maximum, so this gives slot 0 to 7 on
 					// ring 2.
-					temp = Mathf.Round(UnityEngine.Random.Range(0,8));
+					temp = UnityEngine.Random.Range(0,8);
 					takenLocTwo.Add(temp);
 				}
 				else {
@@ -308,7 +308,7 @@ public class Arcade : MonoBehaviour {
 					// free slot is left, so ring 2 must hold no more than 8 electrons.
 					while(!pass) {
 						pass = true;
-						temp = Mathf.Round(UnityEngine.Random.Range(0, 8));
+						temp = UnityEngine.Random.Range(0, 8);
 						
 						for(int j = 0; j < takenLocTwo.Count; j++) {
 							if( temp == takenLocTwo[j] ) {
@@ -336,7 +336,7 @@ public class Arcade : MonoBehaviour {
 				
 				float temp = 0;
 				if(i == currentAtom.getStructure()[0])  { //first electron
-					temp = Mathf.Round(UnityEngine.Random.Range(0,18));
+					temp = UnityEngine.Random.Range(0,18);
 					takenLocThree.Add (temp);
 				}
 				else {
@@ -344,7 +344,7 @@ public class Arcade : MonoBehaviour {
 					
 					while(!pass) {
 						pass = true;
-						temp = Mathf.Round(UnityEngine.Random.Range(0, 18));
+						temp = UnityEngine.Random.Range(0, 18);
 						
 						for(int j = 0; j < takenLocThree.Count; j++) {
 							if( temp == takenLocThree[j] ) {
@@ -371,7 +371,7 @@ public class Arcade : MonoBehaviour {
 				
 				float temp = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = Mathf.Round(UnityEngine.Random.Range(0,32));
+					temp = UnityEngine.Random.Range(0,32);
 					takenLocFour.Add (temp);
 				}
 				else {
@@ -379,7 +379,7 @@ public class Arcade : MonoBehaviour {
 					
 					while(!pass) {
 						pass = true;
-						temp = Mathf.Round(UnityEngine.Random.Range(0, 32));
+						temp = UnityEngine.Random.Range(0, 32);
 						
 						for(int j = 0; j < takenLocFour.Count; j++) {
 							if( temp == takenLocFour[j] ) {
@@ -406,7 +406,7 @@ public class Arcade : MonoBehaviour {
 				
 				float temp = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = Mathf.Round(UnityEngine.Random.Range(0,50));
+					temp = UnityEngine.Random.Range(0,50);
 					takenLocFive.Add (temp);
 				}
 				else {
@@ -414,7 +414,7 @@ public class Arcade : MonoBehaviour {
 					
 					while(!pass) {
 						pass = true;
-						temp = Mathf.Round(UnityEngine.Random.Range(0, 50));
+						temp = UnityEngine.Random.Range(0, 50);
 						
 						for(int j = 0; j < takenLocFive.Count; j++) {
 							if( temp == takenLocFive[j] ) {
@@ -440,7 +440,7 @@ public class Arcade : MonoBehaviour {
 				
 				float temp = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = Mathf.Round(UnityEngine.Random.Range(0,72));
+					temp = UnityEngine.Random.Range(0,72);
 					takenLocSix.Add (temp);
 				}
 				else {
@@ -448,7 +448,7 @@ public class Arcade : MonoBehaviour {
 					
 					while(!pass) {
 						pass = true;
-						temp = Mathf.Round(UnityEngine.Random.Range(0, 72));
+						temp = UnityEngine.Random.Range(0, 72);
 						
 						for(int j = 0; j < takenLocSix.Count; j++) {
 							if( temp == takenLocSix[j] ) {
@@ -475,7 +475,7 @@ public class Arcade : MonoBehaviour {
 				
 				float temp = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = Mathf.Round(UnityEngine.Random.Range(0,72));
+					temp = UnityEngine.Random.Range(0,72);
 					takenLocSeven.Add (temp);
 				}
 				else {
@@ -483,7 +483,7 @@ public class Arcade : MonoBehaviour {
 					
 					while(!pass) {
 						pass = true;
-						temp = Mathf.Round(UnityEngine.Random.Range(0, 72));
+						temp = UnityEngine.Random.Range(0, 72);
 						
 						for(int j = 0; j < takenLocSeven.Count; j++) {
 							if( temp == takenLocSeven[j] ) {
@@ -597,7 +597,7 @@ public class Arcade : MonoBehaviour {
 						
 						// The roll is 0 to 9, so the chance of antimatter is (5 + ring) in 10.
 						// Ring 1 gives 6 in 10, and from ring 5 out it always happens.
-						randomAntimatterSpawn = (int)(Mathf.Round(UnityEngine.Random.Range(0,10)));
+						randomAntimatterSpawn = UnityEngine.Random.Range(0,10);
 						
 						// An antimatter electron keeps colliding and stays on screen for 5
 						// seconds. Tapping it while it touches the trigger ends the game.

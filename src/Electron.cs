@@ -72,7 +72,7 @@ public class Electron : MonoBehaviour {
 	private void setColour() {
 		// The int Range excludes 6, so this gives 0 to 5 and each of the six colours is equally
 		// likely.
-		randomColour = (int)(Mathf.Round(UnityEngine.Random.Range(0,6)));
+		randomColour = UnityEngine.Random.Range(0,6);
 		
 		if(randomColour == 0) {
 			myColour = Main.Colour.Blue;

@@ -2117,10 +2117,9 @@ public class Main : MonoBehaviour
 		{
 			// Random.Range with int arguments excludes its upper bound, so level N draws an atom of
 			// period N: level 1 draws index 0 or 1 (Hydrogen or Helium) and level 7 draws 86 to 117,
-			// the last atom. Mathf.Round only converts the int through float and back, so it changes
-			// nothing. chosenLevel must be 1 to 7, because chosenLevel-1 and chosenLevel both
+			// the last atom. chosenLevel must be 1 to 7, because chosenLevel-1 and chosenLevel both
 			// index the eight-entry boundary table.
-			currentAtom =  (int)(Mathf.Round(Random.Range(levelStartNumbers[chosenLevel-1],levelStartNumbers[chosenLevel])));
+			currentAtom = Random.Range(levelStartNumbers[chosenLevel-1],levelStartNumbers[chosenLevel]);
 			hiscoreDisplay.text = "" + endlessHighScore;
 			playedAtCurrentLevel = 0;
 			currentLevel = chosenLevel;
@@ -2265,7 +2264,7 @@ public class Main : MonoBehaviour
 			// index usually lies outside the new range, so the first draw already ends the loop.
 			while(currentAtom == temp)																							//code needs to wait til rand atom doesn't match the temp value above. 
 			{
-				currentAtom =  (int)(Mathf.Round(Random.Range(levelStartNumbers[currentLevel-1],levelStartNumbers[currentLevel])));	//set current atom to a new random one.
+				currentAtom = Random.Range(levelStartNumbers[currentLevel-1],levelStartNumbers[currentLevel]);	//set current atom to a new random one.
 			}
 		}
 		

@@ -19,8 +19,8 @@ public class Nucleus : MonoBehaviour {
 
 	void setColour(){
 		// With int arguments Range excludes the maximum, so this gives 0 to 5, one value per
-		// colour below. Round has no effect on an int.
-		randomColour = (int)Mathf.Round(Random.Range(0, 6));
+		// colour below.
+		randomColour = Random.Range(0, 6);
 
 		if(randomColour == 0){
 			myColour = Main.Colour.Blue;
@@ -50,7 +50,7 @@ public class Nucleus : MonoBehaviour {
 		bool colourOk = false;
 
 		while(!colourOk){
-			randomColour = (int)Mathf.Round(Random.Range(0, 6));
+			randomColour = Random.Range(0, 6);
 
 			if(randomColour == 0){
 				myColour = Main.Colour.Blue;

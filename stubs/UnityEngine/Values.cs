@@ -81,11 +81,6 @@ namespace UnityEngine {
 	}//Bounds
 
 	public static class Mathf {
-		// Halves round to the even number, as in the engine.
-		public static float Round(float f){
-			return (float)Math.Round(f, MidpointRounding.ToEven);
-		}
-
 		public static float Pow(float f, float p){
 			return (float)Math.Pow(f, p);
 		}
