@@ -20,7 +20,7 @@ public class Arcade : MonoBehaviour {
 
 	private Tap_Splash	tapSplash;
 
-	private int			radius;
+	private int			ringSpeed;
 
 	private GameObject	rings;
 	private GameObject	theCamera;
@@ -232,7 +232,7 @@ public class Arcade : MonoBehaviour {
 			if(electrons[i] != null) {
 				// The sign alternates by ring, so odd rings turn one way and even rings the other,
 				// in degrees per second. Ring 1 gives -65, ring 2 gives +70 and ring 3 gives -75.
-				radius = (int)((Mathf.Pow (-1, electronScripts[i].getRing()) * (60 + electronScripts[i].getRing () * 5)));
+				ringSpeed = (int)(Mathf.Pow (-1, electronScripts[i].getRing()) * (60 + electronScripts[i].getRing () * 5));
 				
 				// lifeLived is restarted at 0 when dying is set, so an electron is destroyed about
 				// half a second into its fade.
@@ -240,7 +240,7 @@ public class Arcade : MonoBehaviour {
 					Destroy (electrons[i]);
 				}
 				else {
-					electronTransforms[i].RotateAround(new Vector2(0, 0), new Vector3(0, 0, -1), (radius)*Time.deltaTime);
+					electronTransforms[i].RotateAround(new Vector2(0, 0), new Vector3(0, 0, -1), ringSpeed*Time.deltaTime);
 				}
 			}
 		}
@@ -294,12 +294,12 @@ public class Arcade : MonoBehaviour {
 				numOfRings = 2;
 				electronScripts[i].setRing (2);
 				
-				float temp = 0;
+				float slot = 0;
 				if(i == currentAtom.getStructure()[0]) {
 					// Random.Range with ints excludes the maximum, so this gives slot 0 to 7 on
 					// ring 2.
-					temp = UnityEngine.Random.Range(0,8);
-					takenLocTwo.Add(temp);
+					slot = UnityEngine.Random.Range(0,8);
+					takenLocTwo.Add(slot);
 				}
 				else {
 					bool pass = false;
@@ -308,200 +308,188 @@ public class Arcade : MonoBehaviour {
 					// free slot is left, so ring 2 must hold no more than 8 electrons.
 					while(!pass) {
 						pass = true;
-						temp = UnityEngine.Random.Range(0, 8);
+						slot = UnityEngine.Random.Range(0, 8);
 						
 						for(int j = 0; j < takenLocTwo.Count; j++) {
-							if( temp == takenLocTwo[j] ) {
+							if( slot == takenLocTwo[j] ) {
 								pass = false;
 							}
 						}
 					}
 					
 					if(pass) {
-						takenLocTwo.Add (temp);
+						takenLocTwo.Add (slot);
 					}
 				}
 				
 				// Each slot is 45 degrees apart at radius 3.3. Slot 3 gives 135 degrees, which is
 				// about (-2.33, 2.33).
-				double tempAngle = temp * 45 * (Math.PI / 180);
-				float tempXpos = (float)(3.3 * Math.Cos(tempAngle));
-				float tempYpos = (float)(3.3 * Math.Sin(tempAngle));
+				double angle = slot * 45 * (Math.PI / 180);
 				
-				electronTransforms[i].position = new Vector2(tempXpos, tempYpos);
+				electronTransforms[i].position = new Vector2((float)(3.3 * Math.Cos(angle)), (float)(3.3 * Math.Sin(angle)));
 			}
 			else if( i >= currentAtom.getStructure()[1] && i < currentAtom.getStructure()[0] + currentAtom.getStructure()[1] + currentAtom.getStructure()[2]) { //ring 3 spawn
 				numOfRings = 3;
 				electronScripts[i].setRing (3);
 				
-				float temp = 0;
+				float slot = 0;
 				if(i == currentAtom.getStructure()[0])  { //first electron
-					temp = UnityEngine.Random.Range(0,18);
-					takenLocThree.Add (temp);
+					slot = UnityEngine.Random.Range(0,18);
+					takenLocThree.Add (slot);
 				}
 				else {
 					bool pass = false;
 					
 					while(!pass) {
 						pass = true;
-						temp = UnityEngine.Random.Range(0, 18);
+						slot = UnityEngine.Random.Range(0, 18);
 						
 						for(int j = 0; j < takenLocThree.Count; j++) {
-							if( temp == takenLocThree[j] ) {
+							if( slot == takenLocThree[j] ) {
 								pass = false;
 							}
 						}
 					}
 					
 					if(pass) {
-						takenLocThree.Add(temp);
+						takenLocThree.Add(slot);
 					}
 				}
 				
 				// 360 / 18 is integer division, giving 20-degree slots at radius 4.4.
-				double tempAngle = temp * (360 / 18) * (Math.PI / 180);
-				float tempXpos = (float)(4.4 * Math.Cos(tempAngle));
-				float tempYpos = (float)(4.4 * Math.Sin(tempAngle));
+				double angle = slot * (360 / 18) * (Math.PI / 180);
 				
-				electronTransforms[i].position = new Vector2(tempXpos, tempYpos);
+				electronTransforms[i].position = new Vector2((float)(4.4 * Math.Cos(angle)), (float)(4.4 * Math.Sin(angle)));
 			}
 			else if( i >= currentAtom.getStructure()[2] && i < currentAtom.getStructure()[0] + currentAtom.getStructure()[1] + currentAtom.getStructure()[2] + currentAtom.getStructure()[3]) { //ring 4 spawn
 				numOfRings = 4;
 				electronScripts[i].setRing (4);
 				
-				float temp = 0;
+				float slot = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = UnityEngine.Random.Range(0,32);
-					takenLocFour.Add (temp);
+					slot = UnityEngine.Random.Range(0,32);
+					takenLocFour.Add (slot);
 				}
 				else {
 					bool pass = false;
 					
 					while(!pass) {
 						pass = true;
-						temp = UnityEngine.Random.Range(0, 32);
+						slot = UnityEngine.Random.Range(0, 32);
 						
 						for(int j = 0; j < takenLocFour.Count; j++) {
-							if( temp == takenLocFour[j] ) {
+							if( slot == takenLocFour[j] ) {
 								pass = false;
 							}
 						}
 					}
 					
 					if(pass) {
-						takenLocFour.Add(temp);
+						takenLocFour.Add(slot);
 					}
 				}
 				
 				// Like the rings before it, this redraws until it finds a free slot among 32.
-				double tempAngle = temp * (360.00 / 32) * (Math.PI / 180);
-				float tempXpos = (float)(5.55 * Math.Cos(tempAngle));
-				float tempYpos = (float)(5.55 * Math.Sin(tempAngle));
+				double angle = slot * (360.00 / 32) * (Math.PI / 180);
 				
-				electronTransforms[i].position = new Vector2(tempXpos, tempYpos);
+				electronTransforms[i].position = new Vector2((float)(5.55 * Math.Cos(angle)), (float)(5.55 * Math.Sin(angle)));
 			}
 			else if( i >= currentAtom.getStructure()[3] && i < currentAtom.getStructure()[0] + currentAtom.getStructure()[1] + currentAtom.getStructure()[2] + currentAtom.getStructure()[3] + currentAtom.getStructure()[4]) { //ring 5 spawn
 				numOfRings = 5;
 				electronScripts[i].setRing (5);
 				
-				float temp = 0;
+				float slot = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = UnityEngine.Random.Range(0,50);
-					takenLocFive.Add (temp);
+					slot = UnityEngine.Random.Range(0,50);
+					takenLocFive.Add (slot);
 				}
 				else {
 					bool pass = false;
 					
 					while(!pass) {
 						pass = true;
-						temp = UnityEngine.Random.Range(0, 50);
+						slot = UnityEngine.Random.Range(0, 50);
 						
 						for(int j = 0; j < takenLocFive.Count; j++) {
-							if( temp == takenLocFive[j] ) {
+							if( slot == takenLocFive[j] ) {
 								pass = false;
 							}
 						}
 					}
 					
 					if(pass) {
-						takenLocFive.Add(temp);
+						takenLocFive.Add(slot);
 					}
 				}
 				
-				double tempAngle = temp * (360.00 / 50) * (Math.PI / 180);
-				float tempXpos = (float)(6.7 * Math.Cos(tempAngle));
-				float tempYpos = (float)(6.7 * Math.Sin(tempAngle));
+				double angle = slot * (360.00 / 50) * (Math.PI / 180);
 				
-				electronTransforms[i].position = new Vector2(tempXpos, tempYpos);
+				electronTransforms[i].position = new Vector2((float)(6.7 * Math.Cos(angle)), (float)(6.7 * Math.Sin(angle)));
 			}
 			else if( i >= currentAtom.getStructure()[4] && i < currentAtom.getStructure()[0] + currentAtom.getStructure()[1] + currentAtom.getStructure()[2] + currentAtom.getStructure()[3] + currentAtom.getStructure()[4] + currentAtom.getStructure()[5]) { //ring 6 spawn
 				numOfRings = 6;
 				electronScripts[i].setRing (6);
 				
-				float temp = 0;
+				float slot = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = UnityEngine.Random.Range(0,72);
-					takenLocSix.Add (temp);
+					slot = UnityEngine.Random.Range(0,72);
+					takenLocSix.Add (slot);
 				}
 				else {
 					bool pass = false;
 					
 					while(!pass) {
 						pass = true;
-						temp = UnityEngine.Random.Range(0, 72);
+						slot = UnityEngine.Random.Range(0, 72);
 						
 						for(int j = 0; j < takenLocSix.Count; j++) {
-							if( temp == takenLocSix[j] ) {
+							if( slot == takenLocSix[j] ) {
 								pass = false;
 							}
 						}
 					}
 					
 					if(pass) {
-						takenLocSix.Add (temp);
+						takenLocSix.Add (slot);
 					}
 				}
 				
 				// Rings 6 and 7 use floating-point division, so each slot is 5 degrees.
-				double tempAngle = temp * (360.00 / 72) * (Math.PI / 180);
-				float tempXpos = (float)(7.7 * Math.Cos(tempAngle));
-				float tempYpos = (float)(7.7 * Math.Sin(tempAngle));
+				double angle = slot * (360.00 / 72) * (Math.PI / 180);
 				
-				electronTransforms[i].position = new Vector2(tempXpos, tempYpos);
+				electronTransforms[i].position = new Vector2((float)(7.7 * Math.Cos(angle)), (float)(7.7 * Math.Sin(angle)));
 			}
 			else if( i >= currentAtom.getStructure()[5] && i < currentAtom.getStructure()[0] + currentAtom.getStructure()[1] + currentAtom.getStructure()[2] + currentAtom.getStructure()[3] + currentAtom.getStructure()[4] + currentAtom.getStructure()[5] + currentAtom.getStructure()[6]) { //ring 7 spawn
 				numOfRings = 7;
 				electronScripts[i].setRing (7);
 				
-				float temp = 0;
+				float slot = 0;
 				if(i == currentAtom.getStructure()[0]) { //first electron
-					temp = UnityEngine.Random.Range(0,72);
-					takenLocSeven.Add (temp);
+					slot = UnityEngine.Random.Range(0,72);
+					takenLocSeven.Add (slot);
 				}
 				else {
 					bool pass = false;
 					
 					while(!pass) {
 						pass = true;
-						temp = UnityEngine.Random.Range(0, 72);
+						slot = UnityEngine.Random.Range(0, 72);
 						
 						for(int j = 0; j < takenLocSeven.Count; j++) {
-							if( temp == takenLocSeven[j] ) {
+							if( slot == takenLocSeven[j] ) {
 								pass = false;
 							}
 						}
 					}
 					
 					if(pass) {
-						takenLocSeven.Add (temp);
+						takenLocSeven.Add (slot);
 					}
 				}
 				
-				double tempAngle = temp * (360.00 / 72) * (Math.PI / 180);
-				float tempXpos = (float)(8.75 * Math.Cos(tempAngle));
-				float tempYpos = (float)(8.75 * Math.Sin(tempAngle));
+				double angle = slot * (360.00 / 72) * (Math.PI / 180);
 				
-				electronTransforms[i].position = new Vector2(tempXpos, tempYpos);
+				electronTransforms[i].position = new Vector2((float)(8.75 * Math.Cos(angle)), (float)(8.75 * Math.Sin(angle)));
 			}
 		}
 		
@@ -579,7 +567,7 @@ public class Arcade : MonoBehaviour {
 	private void collisionCheck() {
 		// Captures in one tap score 2, 3 and 4 points in turn. Hitting 2 or 3 captures with one
 		// tap unlocks the two achievements.
-		int extraPointTemp = 0;
+		int extraPoints = 0;
 		for(int i = 0; i < currentAtom.getTotalElectrons(); i++) {
 			if(electrons[i] != null) {
 				if(electronScripts[i].getColliding()) {
@@ -593,7 +581,7 @@ public class Arcade : MonoBehaviour {
 					else if(electronScripts[i].getColour() == nucleusScript.getColour()) {
 						fixTheColours = true;
 						
-						playerScript.increaseScore (2 + extraPointTemp);
+						playerScript.increaseScore (2 + extraPoints);
 						
 						// The roll is 0 to 9, so the chance of antimatter is (5 + ring) in 10.
 						// Ring 1 gives 6 in 10, and from ring 5 out it always happens.
@@ -612,18 +600,18 @@ public class Arcade : MonoBehaviour {
 
 						capturedElectrons++;
 
-						extraPointTemp++;
-						if(extraPointTemp == 2) {
+						extraPoints++;
+						if(extraPoints == 2) {
 							playerScript.unlockCheevo(false);
 						}
-						else if (extraPointTemp == 3) {
+						else if (extraPoints == 3) {
 							playerScript.unlockCheevo(true);
 						}
 					}
 				}
 			}
 		}
-		if(extraPointTemp > 0) {
+		if(extraPoints > 0) {
 			VibrationManager.Vibrate(30);
 		}
 	}

@@ -2241,7 +2241,7 @@ public class Main : MonoBehaviour
 
 		// Remembers the atom just completed so the endless reroll below can avoid repeating it.
 		// The achievement checks above also test this pre-increment index, not the next one.
-		int temp = currentAtom;
+		int previousAtom = currentAtom;
 		if(currentType == GameType.Periodic)
 		{
 			currentAtom++;																										//increment atom if game type is periodic
@@ -2262,7 +2262,7 @@ public class Main : MonoBehaviour
 			// This rerolls until the new atom differs from the one just played. It ends only
 			// because each level range holds at least two atoms. After a level change, the old
 			// index usually lies outside the new range, so the first draw already ends the loop.
-			while(currentAtom == temp)																							//code needs to wait til rand atom doesn't match the temp value above. 
+			while(currentAtom == previousAtom)																							//code needs to wait til rand atom doesn't match the previous atom. 
 			{
 				currentAtom = Random.Range(levelStartNumbers[currentLevel-1],levelStartNumbers[currentLevel]);	//set current atom to a new random one.
 			}
@@ -2892,11 +2892,11 @@ public class Main : MonoBehaviour
 	/// false unlocks the "twice" achievement and true unlocks the "thrice" one. Nothing is reported
 	/// while not signed in.
 	/// </summary>
-	public void unlockCheevo(bool whichOne)
+	public void unlockCheevo(bool thrice)
 	{
 		if(connected)
 		{
-			if(!whichOne)
+			if(!thrice)
 			{
 				Social.ReportProgress(cheevoTwice, 100.0f, (bool success) => { });
 			}
