@@ -75,7 +75,6 @@ public class Arcade : MonoBehaviour {
 		// at the camera's depth.
 		nucleusTransform.position = new Vector3(nucleus.transform.position.x, nucleus.transform.position.y, 0);
 		nucleusScript = nucleus.GetComponent<Nucleus>();
-		nucleusTransform = nucleus.GetComponent<Transform>();
 		
 		//Create the ring prefab
 		rings = (GameObject) Instantiate(Resources.Load("ring_1"), GameObject.FindGameObjectWithTag("MainCamera").transform.position, Quaternion.identity);

@@ -12,7 +12,6 @@ public class Tap_Splash : MonoBehaviour {
 	void Start () {
 		myTransform = GetComponent<Transform>();
 
-		mySprites = new SpriteRenderer[3];
 		mySprites = GetComponentsInChildren<SpriteRenderer>();
 
 		// Sizes the sprite to a fifth of the screen width. Width 1080 gives a scale of 540 /
