@@ -453,7 +453,7 @@ public class Arcade : MonoBehaviour {
 					}
 				}
 				
-				// Rings 6 and 7 use floating-point division, so each slot is 5 degrees.
+				// 360.00 / 72 is floating-point division, giving 5-degree slots.
 				double angle = slot * (360.00 / 72) * (Math.PI / 180);
 				
 				electronTransforms[i].position = new Vector2((float)(7.7 * Math.Cos(angle)), (float)(7.7 * Math.Sin(angle)));
